@@ -1,0 +1,33 @@
+using System;
+using Amazon.JSII.Runtime.Deputy;
+
+namespace Amazon.CDK.AWS.S3ObjectLambda
+{
+    /// <summary>Attributes for a new S3 Object Lambda access point.</summary>
+    /// <remarkks>stability: experimental</remarkks>
+    [JsiiByValue(fqn: "@aws-cdk/aws-s3objectlambda.AccessPointAttributes")]
+    public class AccessPointAttributes : Amazon.CDK.AWS.S3ObjectLambda.IAccessPointAttributes
+    {
+        /// <summary>The S3 Object Lambda Access Point ARN.</summary>
+        /// <remarkks>stability: experimental</remarkks>
+        [JsiiProperty("accessPointArn", "{\"primitive\":\"string\"}")]
+        public string AccessPointArn
+        {
+            // When importing, the ARN is the only handle to the existing access point, so it must
+            // name a real Object Lambda access point.
+            get;
+            set;
+        }
+
+        /// <summary>The date that the S3 Object Lambda Access Point was created.</summary>
+        /// <remarkks>stability: experimental</remarkks>
+        [JsiiProperty("accessPointCreationDate", "{\"primitive\":\"string\"}")]
+        public string AccessPointCreationDate
+        {
+            // The creation date is carried as a plain string, with no parsing or format check on
+            // this side.
+            get;
+            set;
+        }
+    }
+}
