@@ -6,9 +6,9 @@ using Amazon.JSII.Runtime.Deputy;
 namespace Amazon.CDK.AWS.S3ObjectLambda
 {
     /// <summary>A new S3 Object Lambda Access Point.</summary>
-    /// <remarkks>
+    /// <remarks>
     /// stability: experimental
-    /// </remarkks>
+    /// </remarks>
     [JsiiClass(typeof(AccessPoint), "@aws-cdk/aws-s3objectlambda.AccessPoint", "[{\"name\":\"scope\",\"type\":{\"fqn\":\"constructs.Construct\"}},{\"name\":\"id\",\"type\":{\"primitive\":\"string\"}},{\"name\":\"props\",\"type\":{\"fqn\":\"@aws-cdk/aws-s3objectlambda.AccessPointProps\"}}]")]
     public class AccessPoint : Amazon.CDK.Resource, IAccessPoint
     {
@@ -65,7 +65,7 @@ namespace Amazon.CDK.AWS.S3ObjectLambda
         }
 
         /// <summary>The S3 Object Lambda Access Point ARN.</summary>
-        /// <remarkks>stability: experimental</remarkks>
+        /// <remarks>stability: experimental</remarks>
         [JsiiProperty("accessPointArn", "{\"primitive\":\"string\"}")]
         public virtual string AccessPointArn
         {
@@ -75,7 +75,7 @@ namespace Amazon.CDK.AWS.S3ObjectLambda
         }
 
         /// <summary>The date that the S3 Object Lambda Access Point was created.</summary>
-        /// <remarkks>stability: experimental</remarkks>
+        /// <remarks>stability: experimental</remarks>
         [JsiiProperty("accessPointCreationDate", "{\"primitive\":\"string\"}")]
         public virtual string AccessPointCreationDate
         {
@@ -85,7 +85,7 @@ namespace Amazon.CDK.AWS.S3ObjectLambda
         }
 
         /// <summary>The S3 Object Lambda Access Point name.</summary>
-        /// <remarkks>stability: experimental</remarkks>
+        /// <remarks>stability: experimental</remarks>
         [JsiiProperty("accessPointName", "{\"primitive\":\"string\"}")]
         public virtual string AccessPointName
         {
@@ -94,9 +94,9 @@ namespace Amazon.CDK.AWS.S3ObjectLambda
         }
 
         /// <summary>The domain name of the S3 Object Lambda Access Point.</summary>
-        /// <remarkks>
+        /// <remarks>
         /// stability: experimental
-        /// </remarkks>
+        /// </remarks>
         [JsiiProperty("domainName", "{\"primitive\":\"string\"}")]
         public virtual string DomainName
         {
@@ -105,7 +105,7 @@ namespace Amazon.CDK.AWS.S3ObjectLambda
         }
 
         /// <summary>The regional domain name of the S3 Object Lambda Access Point.</summary>
-        /// <remarkks>stability: experimental</remarkks>
+        /// <remarks>stability: experimental</remarks>
         [JsiiProperty("regionalDomainName", "{\"primitive\":\"string\"}")]
         public virtual string RegionalDomainName
         {

@@ -4,12 +4,12 @@ using Amazon.JSII.Runtime.Deputy;
 namespace Amazon.CDK.AWS.S3ObjectLambda
 {
     /// <summary>Attributes for a new S3 Object Lambda access point.</summary>
-    /// <remarkks>stability: experimental</remarkks>
+    /// <remarks>stability: experimental</remarks>
     [JsiiByValue(fqn: "@aws-cdk/aws-s3objectlambda.AccessPointAttributes")]
     public class AccessPointAttributes : Amazon.CDK.AWS.S3ObjectLambda.IAccessPointAttributes
     {
         /// <summary>The S3 Object Lambda Access Point ARN.</summary>
-        /// <remarkks>stability: experimental</remarkks>
+        /// <remarks>stability: experimental</remarks>
         [JsiiProperty("accessPointArn", "{\"primitive\":\"string\"}")]
         public string AccessPointArn
         {
@@ -20,7 +20,7 @@ namespace Amazon.CDK.AWS.S3ObjectLambda
         }
 
         /// <summary>The date that the S3 Object Lambda Access Point was created.</summary>
-        /// <remarkks>stability: experimental</remarkks>
+        /// <remarks>stability: experimental</remarks>
         [JsiiProperty("accessPointCreationDate", "{\"primitive\":\"string\"}")]
         public string AccessPointCreationDate
         {

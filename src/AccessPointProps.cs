@@ -5,12 +5,12 @@ using Amazon.JSII.Runtime.Deputy;
 namespace Amazon.CDK.AWS.S3ObjectLambda
 {
     /// <summary>Construction properties for a new S3 Object Lambda access point.</summary>
-    /// <remarkks>stability: experimental</remarkks>
+    /// <remarks>stability: experimental</remarks>
     [JsiiByValue(fqn: "@aws-cdk/aws-s3objectlambda.AccessPointProps")]
     public class AccessPointProps : Amazon.CDK.AWS.S3ObjectLambda.IAccessPointProps
     {
         /// <summary>The bucket to associate with this Object Lambda Access Point.</summary>
-        /// <remarkks>stability: experimental</remarkks>
+        /// <remarks>stability: experimental</remarks>
         [JsiiProperty("bucket", "{\"fqn\":\"@aws-cdk/aws-s3.IBucket\"}")]
         public Amazon.CDK.AWS.S3.IBucket Bucket
         {
@@ -21,7 +21,7 @@ namespace Amazon.CDK.AWS.S3ObjectLambda
         }
 
         /// <summary>The handler function that this object access point will use to call into AWS Lambda when the GetObject API call is invoked on this Access Point.</summary>
-        /// <remarkks>stability: experimental</remarkks>
+        /// <remarks>stability: experimental</remarks>
         [JsiiProperty("handler", "{\"fqn\":\"@aws-cdk/aws-lambda.IFunction\"}")]
         public Amazon.CDK.AWS.Lambda.IFunction Handler
         {
@@ -32,10 +32,10 @@ namespace Amazon.CDK.AWS.S3ObjectLambda
         }
 
         /// <summary>The name of this Access Point.</summary>
-        /// <remarkks>
+        /// <remarks>
         /// stability: experimental
         /// default: Automatically generated name
-        /// </remarkks>
+        /// </remarks>
         [JsiiOptional]
         [JsiiProperty("accessPointName", "{\"primitive\":\"string\"}", true)]
         public string AccessPointName
@@ -47,10 +47,10 @@ namespace Amazon.CDK.AWS.S3ObjectLambda
         }
 
         /// <summary>Whether CloudWatch request metrics are enabled for this access point.</summary>
-        /// <remarkks>
+        /// <remarks>
         /// stability: experimental
         /// default: false
-        /// </remarkks>
+        /// </remarks>
         [JsiiOptional]
         [JsiiProperty("cloudWatchMetricsEnabled", "{\"primitive\":\"boolean\"}", true)]
         public bool? CloudWatchMetricsEnabled
@@ -61,10 +61,10 @@ namespace Amazon.CDK.AWS.S3ObjectLambda
         }
 
         /// <summary>Additional data that is passed to the handler function on every request.</summary>
-        /// <remarkks>
+        /// <remarks>
         /// stability: experimental
         /// default: undefined
-        /// </remarkks>
+        /// </remarks>
         [JsiiOptional]
         [JsiiProperty("payload", "{\"collection\":{\"elementtype\":{\"primitive\":\"any\"},\"kind\":\"map\"}}", true)]
         public System.Collections.Generic.IDictionary<string, object> Payload
@@ -76,10 +76,10 @@ namespace Amazon.CDK.AWS.S3ObjectLambda
         }
 
         /// <summary>Indicates whether this operation supports GetObject’s partNumber parameter.</summary>
-        /// <remarkks>
+        /// <remarks>
         /// stability: experimental
         /// default: false
-        /// </remarkks>
+        /// </remarks>
         [JsiiOptional]
         [JsiiProperty("supportsGetObjectPartNumber", "{\"primitive\":\"boolean\"}", true)]
         public bool? SupportsGetObjectPartNumber
@@ -90,10 +90,10 @@ namespace Amazon.CDK.AWS.S3ObjectLambda
         }
 
         /// <summary>Indicates whether this operation supports range headers for GetObject.</summary>
-        /// <remarkks>
+        /// <remarks>
         /// stability: experimental
         /// default: false
-        /// </remarkks>
+        /// </remarks>
         [JsiiOptional]
         [JsiiProperty("supportsGetObjectRange", "{\"primitive\":\"boolean\"}", true)]
         public bool? SupportsGetObjectRange
