@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Runtime.CompilerServices;
 using Amazon.JSII.Runtime.Deputy;
 
 namespace Amazon.CDK.AWS.S3ObjectLambda
@@ -20,11 +19,6 @@ namespace Amazon.CDK.AWS.S3ObjectLambda
         {
         }
 
-        /// <summary>
-        /// Inlining keeps the props packing out of the call stack that the base constructor walks
-        /// when it resolves the JavaScript initializer.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private static DeputyProps _MakeDeputyProps(Constructs.Construct scope, string id, IAccessPointProps props)
         {
             // The array order must match the scope, id, props order in the JsiiClass attribute;
